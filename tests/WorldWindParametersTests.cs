@@ -27,7 +27,7 @@ namespace WorldWindParameters.Tests
 		[Fact]
 		public void NewDocumentIsSavedUnderTheRootWithoutPrefixes()
 		{
-			string fileName = TempFile("");
+			string fileName = System.IO.Path.GetTempFileName();
 			WorldWindParametersType parameters = new WorldWindParametersType();
 			parameters.AddCacheDirectory(new SchemaString("cache"));
 			parameters.AddCacheSizeMegabytes(new SchemaLong(500));
